@@ -1,0 +1,6 @@
+namespace Visual_Metel
+{
+    public class Dati_percorso
+    {
+    }
+}
