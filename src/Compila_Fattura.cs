@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using System.Drawing.Drawing2D;
 using System.Net.Mail;
 
@@ -14,6 +13,9 @@ namespace Visual_Metel
     {
         public string filePath = "";
         public static string percorso = "";
+        public DataTable groupedDataTable;
+        public decimal importo_sum, importo_iva_sum_3;
+        public string importo_iva_sum_2;
 
         public void caricaFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -88,7 +90,7 @@ namespace Visual_Metel
     });
 
             // Una volta raggruppato e sommato, crea un nuovo DataTable per i dati risultanti
-            DataTable groupedDataTable = new DataTable();
+            groupedDataTable = new DataTable();
 
             // Aggiungi le colonne
             groupedDataTable.Columns.Add("Numero_pezzi", typeof(int));
@@ -116,10 +118,10 @@ namespace Visual_Metel
                 groupedDataTable.Rows.Add(newRow);
             }
 
-            decimal importo_sum = dataTable_acro.AsEnumerable().Sum(row => row.Field<decimal>("Importo"));
+            importo_sum = dataTable_acro.AsEnumerable().Sum(row => row.Field<decimal>("Importo"));
             decimal importo_iva_sum = dataTable_acro.AsEnumerable().Sum(row => row.Field<decimal>("Importo_Iva"));
-            string importo_iva_sum_2 = importo_iva_sum.ToString("F2");
-            decimal importo_iva_sum_3 = importo_sum + importo_iva_sum;
+            importo_iva_sum_2 = importo_iva_sum.ToString("F2");
+            importo_iva_sum_3 = importo_sum + importo_iva_sum;
         }
         public class Dati_cliente
         {

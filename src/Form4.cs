@@ -59,7 +59,7 @@ namespace Visual_Metel
         public static string NumeroCivico = Form6.numeroCivico.ToString();
         public static string Città = Form6.indirizzoComune.ToString();
         public static string Cap = Form6.codiceCAP.ToString();
-        public static string Provincia = Form6.numeroCivico.ToString();
+        public static string Provincia = Form6.indirizzoProvincia.ToString();
         
         public Form4()
         {

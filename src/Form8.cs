@@ -17,6 +17,7 @@ namespace Visual_Metel
         public Form8()
         {
             InitializeComponent();
+            PopolaDataGridView();
             Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "icon3.ico"));
 
         }

@@ -48,7 +48,7 @@ namespace Visual_Metel
             Quantità_cartone = decimal.Parse(riga.Substring(75, 5));
             Quantità_multipla_ordinazione = decimal.Parse(riga.Substring(80, 5));
             Quantità_minima_ordinazione = decimal.Parse(riga.Substring(85, 5));
-            Quantità_massima_ordinazione = decimal.Parse(riga.Substring(90, 5));
+            Quantità_massima_ordinazione = decimal.Parse(riga.Substring(90, 6));
             Lead_Time = riga.Substring(96, 1);
             Prezzo_al_Rivenditore = decimal.Parse(riga.Substring(97, 11)) / 100;
             Prezzo_al_Pubblico = decimal.Parse(riga.Substring(108, 11)) / 100;

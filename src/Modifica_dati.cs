@@ -64,6 +64,8 @@ namespace Visual_Metel
             {
                 denominazioneDestinatario.Value = Form6.denominazione; // Sostituisce il valore con la nuova denominazione
             }
+
+            if (File.Exists(readLocal)) modello.Save(readLocal);
         }
     }
 }
