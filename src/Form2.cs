@@ -44,7 +44,7 @@ namespace Visual_Metel
                 if (apriFile.ShowDialog() == DialogResult.OK)
                 {
                     catalogo = MioCatalogo.LeggiCatalogoDaFile(apriFile.FileName).ToList();
-                    dataGridView1.DataSource = catalogo;
+                    bindingSource1.DataSource = catalogo;
                 }
             }
         }

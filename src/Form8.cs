@@ -98,6 +98,7 @@ namespace Visual_Metel
             {
                 int indice = dataGridView1.SelectedRows[0].Index;
                 datiFiles.RemoveAt(indice);
+                ((CurrencyManager)BindingContext[datiFiles]).Refresh();
                 dataGridView1.DataSource = null;
                 dataGridView1.DataSource = datiFiles;
             }

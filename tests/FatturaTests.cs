@@ -27,7 +27,7 @@ namespace Visual_Metel.Tests
                 {
                     Modifica(f, 0, "denominazione", "ELETTRICA ROSSI");
                     Modifica(f, 0, "partitaIva", "01234567890");
-                    Modifica(f, 0, "numeroCivico", 7);
+                    Modifica(f, 0, "numeroCivico", "7");
                     f.Close();
                 });
                 Esegui(() => Clicca(form, "Dati cliente"), f =>

@@ -88,10 +88,13 @@ namespace Visual_Metel.Tests
 
         public static DataGridView Griglia(Form finestra) => finestra.Controls.OfType<DataGridView>().Single();
 
-        public static void Modifica(Form finestra, int riga, string colonna, object valore)
+        // scrive nella cella come farebbe l'utente: la cella deve potersi modificare
+        public static void Modifica(Form finestra, int riga, string colonna, string valore)
         {
             DataGridView griglia = Griglia(finestra);
-            griglia.Rows[riga].Cells[colonna].Value = valore;
+            griglia.CurrentCell = griglia.Rows[riga].Cells[colonna];
+            Assert.True(griglia.BeginEdit(true), "la cella " + colonna + " non si può modificare");
+            griglia.EditingControl.Text = valore;
             griglia.EndEdit();
         }
 

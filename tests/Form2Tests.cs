@@ -62,8 +62,8 @@ namespace Visual_Metel.Tests
                 Assert.Equal("Nessun articolo ha Numero_pezzi maggiore di zero.", Esegui(() => Clicca(form, "Aggiungi al preventivo"), Ok).Single());
                 Assert.Empty(Form2.preventivo_list);
 
-                Modifica(form, 0, "Numero_pezzi", 2);
-                Modifica(form, 0, "Aliquota_Iva", 0.22m);
+                Modifica(form, 0, "Numero_pezzi", "2");
+                Modifica(form, 0, "Aliquota_Iva", "0.22");
                 Esegui(() => Clicca(form, "Aggiungi al preventivo"), Ok);
                 Esegui(() => Clicca(form, "Aggiungi al preventivo"), Ok);
                 Esegui(() => Clicca(form, "Preventivo compatto"), f =>

@@ -6,8 +6,10 @@ namespace Visual_Metel.Tests
     {
         static List<string> Sigle(Form form) => Griglia(form).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToList();
 
+        // come un clic sull'intestazione della riga: la riga diventa quella corrente e la sola selezionata
         static void Seleziona(Form form, int riga)
         {
+            Griglia(form).CurrentCell = Griglia(form).Rows[riga].Cells[0];
             Griglia(form).ClearSelection();
             Griglia(form).Rows[riga].Selected = true;
         }
@@ -64,9 +66,14 @@ namespace Visual_Metel.Tests
                 Clicca(form, "Elimina record");
                 Assert.Equal(new[] { "AVE", "VIW" }, Sigle(form));
 
+                // l'ultima riga, che è anche quella corrente
+                Seleziona(form, 1);
+                Clicca(form, "Elimina record");
+                Assert.Equal(new[] { "AVE" }, Sigle(form));
+
                 Griglia(form).ClearSelection();
                 Assert.Equal("Seleziona una riga da eliminare.", Esegui(() => Clicca(form, "Elimina record"), Ok).Single());
-                Assert.Equal(new[] { "AVE", "VIW" }, Sigle(form));
+                Assert.Equal(new[] { "AVE" }, Sigle(form));
             }
         }
     }
