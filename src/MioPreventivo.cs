@@ -51,7 +51,7 @@ namespace Visual_Metel
 
             // Salva il file JSON nel percorso specificato
             File.WriteAllText(percorsoFile, converted);
-            MessageBox.Show($"Hai salvato il file: ");
+            MessageBox.Show($"Hai salvato il file: {percorsoFile}");
         }
 
 

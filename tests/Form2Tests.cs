@@ -94,7 +94,7 @@ namespace Visual_Metel.Tests
             using (Form2 form = new Form2())
             {
                 form.Show();
-                Esegui(() => Clicca(form, "Salva preventivo"), Scegli(preventivo), Ok);
+                Assert.Equal("Hai salvato il file: " + preventivo, Esegui(() => Clicca(form, "Salva preventivo"), Scegli(preventivo), Ok).Last());
                 Form2.preventivo_list.Clear();
                 Form2.preventivo_list.Add(new MioPreventivo { Descrizione_Prodotto = "DA SOSTITUIRE" });
 
