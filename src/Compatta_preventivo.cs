@@ -37,8 +37,8 @@ namespace Visual_Metel
                 Codice_Valuta = g.First().Codice_Valuta,
                 Moltiplicatore_prezzo = g.Key.Moltiplicatore_prezzo,
                 Aliquota_Iva = g.First().Aliquota_Iva,
-                Importo_Iva = g.Sum(p => p.Aliquota_Iva * p.Prezzo_al_Pubblico * p.Numero_pezzi),
-                Importo_con_Iva = g.Sum(p => p.Prezzo_al_Pubblico * p.Numero_pezzi * (1 + p.Aliquota_Iva)),
+                Importo_Iva = g.Sum(p => p.Aliquota_Iva * p.Prezzo_al_Pubblico * p.Numero_pezzi * p.Moltiplicatore_prezzo),
+                Importo_con_Iva = g.Sum(p => p.Prezzo_al_Pubblico * p.Numero_pezzi * p.Moltiplicatore_prezzo * (1 + p.Aliquota_Iva)),
                 //invio la mia lista ordinata per marchio
         }).OrderBy(x => x.Sigla_Marchio).ToList();
 

@@ -59,6 +59,9 @@ namespace Visual_Metel.Tests
                 Assert.Equal(new[] { 50m, 20m }, riepiloghi.Select(r => Importo(r, "ImponibileImporto")));
                 Assert.Equal(new[] { 11m, 2m }, riepiloghi.Select(r => Importo(r, "Imposta")));
                 Assert.Equal(83m, decimal.Parse(Valore(xml, "DatiGeneraliDocumento", "ImportoTotaleDocumento"), CultureInfo.InvariantCulture));
+                // il preventivo compatto applica il moltiplicatore come la fattura
+                Assert.Equal(new[] { 11m, 2m }, form.preventivo_compatto.lista_compattata.Select(p => p.Importo_Iva));
+                Assert.Equal(new[] { 61m, 22m }, form.preventivo_compatto.lista_compattata.Select(p => p.Importo_con_Iva));
 
                 // senza nome non scrive nulla
                 int fatture = Directory.GetFiles("C:/Listini_Metel").Length;
