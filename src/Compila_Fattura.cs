@@ -4,8 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.Net.Mail;
 
 namespace Visual_Metel
 {
@@ -14,8 +12,8 @@ namespace Visual_Metel
         public string filePath = "";
         public static string percorso = "";
         public DataTable groupedDataTable;
-        public decimal importo_sum, importo_iva_sum_3;
-        public string importo_iva_sum_2;
+        public decimal importo_sum, importo_totale;
+        public string importo_iva_formattato;
 
         public void caricaFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -41,26 +39,26 @@ namespace Visual_Metel
             }
             string jsonString = File.ReadAllText(filePath);
             //Creazione data table da compilare
-            DataTable dataTable_acro = new DataTable();
+            DataTable dataTable_righe = new DataTable();
 
             // Aggiungi le colonne necessarie
-            dataTable_acro.Columns.Add("Numero_pezzi", typeof(int));
-            dataTable_acro.Columns.Add("Sigla_Marchio", typeof(string));
-            dataTable_acro.Columns.Add("Codice_Prodotto_Azienda", typeof(string));
-            dataTable_acro.Columns.Add("Descrizione_Prodotto", typeof(string));
-            dataTable_acro.Columns.Add("Prezzo_al_Pubblico", typeof(decimal));
-            dataTable_acro.Columns.Add("Moltiplicatore_prezzo", typeof(decimal));
-            dataTable_acro.Columns.Add("Importo", typeof(decimal));
-            dataTable_acro.Columns.Add("Codice_Valuta", typeof(string));
-            dataTable_acro.Columns.Add("Aliquota_Iva", typeof(decimal));
-            dataTable_acro.Columns.Add("Importo_Iva", typeof(decimal));
+            dataTable_righe.Columns.Add("Numero_pezzi", typeof(int));
+            dataTable_righe.Columns.Add("Sigla_Marchio", typeof(string));
+            dataTable_righe.Columns.Add("Codice_Prodotto_Azienda", typeof(string));
+            dataTable_righe.Columns.Add("Descrizione_Prodotto", typeof(string));
+            dataTable_righe.Columns.Add("Prezzo_al_Pubblico", typeof(decimal));
+            dataTable_righe.Columns.Add("Moltiplicatore_prezzo", typeof(decimal));
+            dataTable_righe.Columns.Add("Importo", typeof(decimal));
+            dataTable_righe.Columns.Add("Codice_Valuta", typeof(string));
+            dataTable_righe.Columns.Add("Aliquota_Iva", typeof(decimal));
+            dataTable_righe.Columns.Add("Importo_Iva", typeof(decimal));
 
             //struttura
             List<MyJsonObject> data = System.Text.Json.JsonSerializer.Deserialize<List<MyJsonObject>>(jsonString);
             // Aggiungi i dati al DataTable
             foreach (MyJsonObject obj in data)
             {
-                DataRow row = dataTable_acro.NewRow();
+                DataRow row = dataTable_righe.NewRow();
                 row["Numero_pezzi"] = obj.Numero_pezzi;
                 row["Sigla_Marchio"] = obj.Sigla_Marchio;
                 row["Codice_Prodotto_Azienda"] = obj.Codice_Prodotto_Azienda;
@@ -71,10 +69,10 @@ namespace Visual_Metel
                 row["Aliquota_Iva"] = obj.Aliquota_Iva;
                 row["Importo_Iva"] = obj.Aliquota_Iva * obj.Prezzo_al_Pubblico * obj.Numero_pezzi * obj.Moltiplicatore_prezzo;
 
-                dataTable_acro.Rows.Add(row);
+                dataTable_righe.Rows.Add(row);
             }
 
-            var groupedData = dataTable_acro.AsEnumerable()
+            var groupedData = dataTable_righe.AsEnumerable()
     .GroupBy(row => row["Descrizione_Prodotto"])
     .Select(g => new
     {
@@ -118,10 +116,10 @@ namespace Visual_Metel
                 groupedDataTable.Rows.Add(newRow);
             }
 
-            importo_sum = dataTable_acro.AsEnumerable().Sum(row => row.Field<decimal>("Importo"));
-            decimal importo_iva_sum = dataTable_acro.AsEnumerable().Sum(row => row.Field<decimal>("Importo_Iva"));
-            importo_iva_sum_2 = importo_iva_sum.ToString("F2");
-            importo_iva_sum_3 = importo_sum + importo_iva_sum;
+            importo_sum = dataTable_righe.AsEnumerable().Sum(row => row.Field<decimal>("Importo"));
+            decimal importo_iva_sum = dataTable_righe.AsEnumerable().Sum(row => row.Field<decimal>("Importo_Iva"));
+            importo_iva_formattato = importo_iva_sum.ToString("F2");
+            importo_totale = importo_sum + importo_iva_sum;
         }
         public class Dati_cliente
         {

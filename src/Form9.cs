@@ -20,7 +20,7 @@ namespace Visual_Metel
                 return;
             }
             dataGridView1.DataSource = compila_Fattura.groupedDataTable;
-            labelTotali.Text = "Imponibile: " + compila_Fattura.importo_sum.ToString("F2") + "    IVA: " + compila_Fattura.importo_iva_sum_2 + "    Totale: " + compila_Fattura.importo_iva_sum_3.ToString("F2");
+            labelTotali.Text = "Imponibile: " + compila_Fattura.importo_sum.ToString("F2") + "    IVA: " + compila_Fattura.importo_iva_formattato + "    Totale: " + compila_Fattura.importo_totale.ToString("F2");
         }
     }
 }
