@@ -1,19 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text.Encodings.Web;
-using System.Text.Json;
-using System.Web;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Microsoft.VisualBasic;
-using Microsoft.Win32;
-using static System.Windows.Forms.AxHost;
-using static Visual_Metel.Form4;
 
 namespace Visual_Metel
 {
