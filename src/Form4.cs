@@ -165,11 +165,11 @@ namespace Visual_Metel
 
         private void scriviFatturaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // 1 - Carica il modello XML
+            // Carica il modello XML
             xmlDoc = XDocument.Parse(Modello_Fattura);
 
             
-            // 2 - Elimina il primo dettaglio (NumeroLinea = 1) della fattura master acciocchè bisogna  scrivere le linee dei prodotti
+            // Elimina il primo dettaglio (NumeroLinea = 1) della fattura master acciocchè bisogna  scrivere le linee dei prodotti
             var primaLinea = xmlDoc.Descendants("DettaglioLinee")
                             .FirstOrDefault(linea => (int)linea.Element("NumeroLinea") == 1);
 
@@ -211,22 +211,22 @@ namespace Visual_Metel
 
 
 
-            var cedente = xmlDoc.Descendants("CedentePrestatore")
+            var cedente_codiceFiscale = xmlDoc.Descendants("CedentePrestatore")
                                      .Descendants("CodiceFiscale")
                                      .FirstOrDefault();
 
-            if (cedente != null)
+            if (cedente_codiceFiscale != null)
             {
-                cedente.Value = Form5.codiceFiscale;
+                cedente_codiceFiscale.Value = Form5.codiceFiscale;
             }
 
-            var cedente2 = xmlDoc.Descendants("CedentePrestatore")
+            var cedente_Denominazione = xmlDoc.Descendants("CedentePrestatore")
                            .Descendants("Denominazione")
                            .FirstOrDefault();
 
-            if (cedente2 != null)
+            if (cedente_Denominazione != null)
             {
-                cedente2.Value = Form5.denominazione;
+                cedente_Denominazione.Value = Form5.denominazione;
             }
 
             var regime = xmlDoc.Descendants("DatiAnagrafici")
@@ -407,7 +407,7 @@ namespace Visual_Metel
 
             if (Provincia_cliente != null)
             {
-                Provincia_cliente.Value = Form6.indirizzoProvincia; ; 
+                Provincia_cliente.Value = Form6.indirizzoProvincia; 
             }
 
 
@@ -461,11 +461,7 @@ namespace Visual_Metel
       
             int j = 0;
 
-            string n = j.ToString();
-
             decimal n_pezzi = 0.0m;
-
-            string scontoMaggiorazione = "";
 
             Iva4x100 = Iva5x100 = Iva10x100 = Iva22x100 = 0.00m;
             Importo4x100 = Importo5x100 = Importo10x100 = Importo22x100 = 0.00m;
@@ -473,52 +469,34 @@ namespace Visual_Metel
             for (int y = 0; y < i; y++)
             {
 
-
-                string codiceTipo = Lista_prodotti[j].Codice_Prodotto_Azienda != "---" ? Lista_prodotti[j].Codice_Prodotto_Azienda : Lista_prodotti[j].Sigla_Marchio;
                 string codiceValore = Lista_prodotti[j].Codice_Prodotto_Azienda;
-                string descrizione = Lista_prodotti[j].Sigla_Marchio;
-                string descrizione2 = Lista_prodotti[j].Descrizione_Prodotto;
+                string siglaMarchio = Lista_prodotti[j].Sigla_Marchio;
+                string descrizione = Lista_prodotti[j].Descrizione_Prodotto;
                 n_pezzi = Lista_prodotti[j].Numero_pezzi;
-                string prezzoRivenditore = Lista_prodotti[j].Prezzo_al_Rivenditore.ToString();
-                string prezzoPubblico = Lista_prodotti[j].Prezzo_al_Pubblico.ToString();
-                string moltiplicatore = Lista_prodotti[j].Moltiplicatore_prezzo.ToString();
-                string CodiceValuta = Lista_prodotti[j].Codice_Valuta;
                 string aliquotaIva = (Lista_prodotti[j].Aliquota_Iva * 100).ToString();
-                string prezzoTotale1 = (Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo).ToString();
-               
-                decimal prezzoTotale = Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo;
-                prezzoTotale1 = prezzoTotale1.Replace(",", ".");
 
-
-                scontoMaggiorazione = ((100m-Lista_prodotti[j].Moltiplicatore_prezzo*100m).ToString() + "%").Replace(",", ".");
-
-
-                prezzoPubblico = prezzoPubblico.Replace(",", ".");
-
-
-                prezzoTotale1 = (Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo).ToString().Replace(",", ".");
                 aliquotaIva = aliquotaIva.Replace(",", ".");
 
                 if (aliquotaIva == "4.00")
                 {
-                    Iva4x100 = Iva4x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.04m),2);
-                    Importo4x100 = Importo4x100+ Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo),2);
+                    Iva4x100 = Iva4x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.04m),2);
+                    Importo4x100 = Importo4x100+ Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo),2);
                 }
                 else if (aliquotaIva == "5.00")
                 {
-                    Iva5x100 = Iva5x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.05m),2);
-                    Importo5x100 = Importo5x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo),2);
+                    Iva5x100 = Iva5x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.05m),2);
+                    Importo5x100 = Importo5x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo),2);
                 }
                 else if (aliquotaIva == "10.00")
                 {
-                    Iva10x100 = Iva10x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.10m), 2);
-                    Importo10x100 = Importo10x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo), 2);
+                    Iva10x100 = Iva10x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.10m), 2);
+                    Importo10x100 = Importo10x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo), 2);
                 }
 
                 else if (aliquotaIva == "22.00")
                 {
-                    Iva22x100 = Iva22x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.22m),2);
-                    Importo22x100 = Importo22x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo),2);
+                    Iva22x100 = Iva22x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo * 0.22m),2);
+                    Importo22x100 = Importo22x100 + Math.Round((Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo),2);
                 }
 
      
@@ -533,9 +511,9 @@ namespace Visual_Metel
                         var nuovaLinea = new XElement("DettaglioLinee",
                                                      new XElement("NumeroLinea", j + 1), // Progressivo anteposto
                                                      new XElement("CodiceArticolo",
-                                                                  new XElement("CodiceTipo", descrizione),
+                                                                  new XElement("CodiceTipo", siglaMarchio),
                                                                   new XElement("CodiceValore", codiceValore)),
-                                                     new XElement("Descrizione", descrizione2 ?? ""), // da descrizione
+                                                     new XElement("Descrizione", descrizione ?? ""), // da descrizione
                                                      new XElement("Quantita", n_pezzi.ToString("F2").Replace(",",".")),
                                                      new XElement("UnitaMisura", "PCE"),
                                                      new XElement("PrezzoUnitario", Lista_prodotti[j].Prezzo_al_Pubblico.ToString("F2").Replace(",", ".")),
@@ -543,7 +521,7 @@ namespace Visual_Metel
                                                                 new XElement("Tipo", "SC"),
                                                                 new XElement("Percentuale", (100m - Lista_prodotti[j].Moltiplicatore_prezzo * 100m).ToString("F2").Replace(",", "."))),
 
-                                                     new XElement("PrezzoTotale", (Lista_prodotti[j].Prezzo_al_Pubblico * (decimal)Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo).ToString("F2").Replace(",",".")),
+                                                     new XElement("PrezzoTotale", (Lista_prodotti[j].Prezzo_al_Pubblico * Lista_prodotti[j].Numero_pezzi * Lista_prodotti[j].Moltiplicatore_prezzo).ToString("F2").Replace(",",".")),
                                                      new XElement("AliquotaIVA", (Lista_prodotti[j].Aliquota_Iva * 100).ToString("F2").Replace(",", "."))
                                                     );
                         datiBeniServizi.Add(nuovaLinea);
@@ -556,20 +534,17 @@ namespace Visual_Metel
 
             //scrivi importo totale e imposta
 
-            decimal importoTotale = Lista_prodotti.Sum(x => x.Prezzo_al_Pubblico * x.Moltiplicatore_prezzo * (decimal)x.Numero_pezzi);
-            decimal imposta = Lista_prodotti.Sum(x => x.Prezzo_al_Pubblico * x.Moltiplicatore_prezzo * (decimal)x.Numero_pezzi*x.Aliquota_Iva);
+            decimal importoTotale = Lista_prodotti.Sum(x => x.Prezzo_al_Pubblico * x.Moltiplicatore_prezzo * x.Numero_pezzi);
+            decimal imposta = Lista_prodotti.Sum(x => x.Prezzo_al_Pubblico * x.Moltiplicatore_prezzo * x.Numero_pezzi*x.Aliquota_Iva);
 
             decimal totale = importoTotale+imposta;
 
 
-            string importoTotale_formattata = importoTotale.ToString("F2");
-            string importoTotale_formattata2 = importoTotale_formattata.Replace(",", ".");
+            string importoTotale_formattata = importoTotale.ToString("F2").Replace(",", ".");
 
-            string imposta_formattata = imposta.ToString("F2");
-            string imposta_formattata2 = imposta_formattata.Replace(",", ".");
+            string imposta_formattata = imposta.ToString("F2").Replace(",", ".");
 
-            string totale_formattata = totale.ToString("F2");
-            string totale_formattata2 = totale_formattata.Replace(",", ".");
+            string totale_formattata = totale.ToString("F2").Replace(",", ".");
 
 
 
@@ -580,7 +555,7 @@ namespace Visual_Metel
 
             if (importoTotaleImponibile != null)
             {
-                importoTotaleImponibile.Value = importoTotale_formattata2;
+                importoTotaleImponibile.Value = importoTotale_formattata;
             }
 
             var imposta_totale = xmlDoc.Descendants("DatiBeniServizi")
@@ -589,7 +564,7 @@ namespace Visual_Metel
 
             if (imposta_totale != null)
             {
-                imposta_totale.Value = imposta_formattata2;
+                imposta_totale.Value = imposta_formattata;
             }
 
             //importo totale documento
@@ -598,7 +573,7 @@ namespace Visual_Metel
 
             if (totale_documento != null)
             {
-                totale_documento.Value = totale_formattata2;
+                totale_documento.Value = totale_formattata;
             }
 
 
@@ -621,32 +596,32 @@ namespace Visual_Metel
 
             if (datiBeniServizi2 != null && Importo22x100 > 0)
             {
-                var crearipilogo = new XElement("DatiRiepilogo",
+                var creaRiepilogo = new XElement("DatiRiepilogo",
                                                new XElement("AliquotaIVA", "22.00"),
                                                new XElement("ImponibileImporto", Importo22x100),
                                                new XElement("Imposta", Iva22x100),
                                                new XElement("EsigibilitaIVA", "I"));
-                datiBeniServizi2.Add(crearipilogo);
+                datiBeniServizi2.Add(creaRiepilogo);
             }
 
             if (datiBeniServizi2 != null && Importo10x100 > 0)
             {
-                var crearipilogo = new XElement("DatiRiepilogo",
+                var creaRiepilogo = new XElement("DatiRiepilogo",
                                                new XElement("AliquotaIVA", "10.00"),
                                                new XElement("ImponibileImporto", Importo10x100),
                                                new XElement("Imposta", Iva10x100),
                                                new XElement("EsigibilitaIVA", "I"));
-                datiBeniServizi2.Add(crearipilogo);
+                datiBeniServizi2.Add(creaRiepilogo);
             }
 
             if (datiBeniServizi2 != null && Importo5x100 > 0)
             {
-                var crearipilogo = new XElement("DatiRiepilogo",
+                var creaRiepilogo = new XElement("DatiRiepilogo",
                                                new XElement("AliquotaIVA", "5.00"),
                                                new XElement("ImponibileImporto", Importo5x100),
                                                new XElement("Imposta", Iva5x100),
                                                new XElement("EsigibilitaIVA", "I"));
-                datiBeniServizi2.Add(crearipilogo);
+                datiBeniServizi2.Add(creaRiepilogo);
             }
 
 
@@ -684,7 +659,7 @@ namespace Visual_Metel
             // Percorso del file XML di output
               string outputPath = @"C:/Listini_Metel/" + fileName + ".xml";
 
-            // 6 - Salva il file XML aggiornato
+            // Salva il file XML aggiornato
             xmlDoc.Save(outputPath);
             MessageBox.Show("Modifiche apportate con successo!");
 
