@@ -41,17 +41,17 @@ namespace Visual_Metel
         public static decimal Importo10x100 = 0.00m;
         public static decimal Importo22x100 = 0.00m;
 
-        public static string _Denominazione_Cedente = Form5.denominazione.ToString();
-        public static string Via = Form5.indirizzoVia.ToString();
+        public static string _Denominazione_Cedente = Form5.denominazione;
+        public static string Via = Form5.indirizzoVia;
         public static string Num_civico = Form5.numeroCivico.ToString();
-        public static string Comune = Form5.indirizzoComune.ToString();
-        public static string CAP = Form5.codiceCAP.ToString();
-        public static string _Denominazione_Cliente = Form6.denominazione.ToString();
-        public static string IndirizzoVia = Form6.indirizzoVia.ToString();
+        public static string Comune = Form5.indirizzoComune;
+        public static string CAP_Cedente = Form5.codiceCAP.ToString();
+        public static string _Denominazione_Cliente = Form6.denominazione;
+        public static string IndirizzoVia = Form6.indirizzoVia;
         public static string NumeroCivico = Form6.numeroCivico.ToString();
-        public static string Città = Form6.indirizzoComune.ToString();
-        public static string Cap = Form6.codiceCAP.ToString();
-        public static string Provincia = Form6.indirizzoProvincia.ToString();
+        public static string Città = Form6.indirizzoComune;
+        public static string CAP_Cliente = Form6.codiceCAP.ToString();
+        public static string Provincia = Form6.indirizzoProvincia;
         
         public Form4()
         {

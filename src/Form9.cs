@@ -7,8 +7,8 @@ namespace Visual_Metel
         public Form9()
         {
             InitializeComponent();
-            labelCedente.Text = "Cedente: " + Form4._Denominazione_Cedente + " - " + Form4.Via + " " + Form4.Num_civico + " - " + Form4.CAP + " " + Form4.Comune;
-            labelCliente.Text = "Cliente: " + Form4._Denominazione_Cliente + " - " + Form4.IndirizzoVia + " " + Form4.NumeroCivico + " - " + Form4.Cap + " " + Form4.Città + " (" + Form4.Provincia + ")";
+            labelCedente.Text = "Cedente: " + Form4._Denominazione_Cedente + " - " + Form4.Via + " " + Form4.Num_civico + " - " + Form4.CAP_Cedente + " " + Form4.Comune;
+            labelCliente.Text = "Cliente: " + Form4._Denominazione_Cliente + " - " + Form4.IndirizzoVia + " " + Form4.NumeroCivico + " - " + Form4.CAP_Cliente + " " + Form4.Città + " (" + Form4.Provincia + ")";
         }
 
         private void caricaFileToolStripMenuItem_Click(object sender, EventArgs e)
