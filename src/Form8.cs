@@ -125,10 +125,10 @@ namespace Visual_Metel
 
                     // Forza la pulizia immediata della memoria
                     
-                    long memoria = GC.GetTotalMemory(true);
+                    GC.GetTotalMemory(true);
 
                     // Ottiene un enumerable lazy
-                    var righe = new StreamReaderEnumerable(percorso).Select(line => line);
+                    var righe = new StreamReaderEnumerable(percorso);
 
                     // Conta le righe lette
                     int totaleRighe = righe.Count();
